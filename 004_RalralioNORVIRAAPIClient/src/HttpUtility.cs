@@ -1,0 +1,74 @@
+using log4net;
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Xml.Serialization;
+
+
+namespace Ralralio.NORVIRA.APIClient
+{
+    /// <summary>
+    ///  Class Name: HttpUtility
+    ///  Description: Execution of the request and getting response 
+    /// </summary>
+    public class HttpUtility
+    {
+        public static log4net.ILog logger = log4net.LogManager.GetLogger("ErrorLog");
+
+        public static string SendRequest(string requestxml, string URL, ProxySettings proxy)
+        {
+            try
+            {
+                // This sets the protocol for the whole process, so every later ServicePointManager
+                // connection in the application is limited to TLS 1.2, not only this request.
+                System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                string requestascii = requestxml;
+                HttpWebRequest wReq = (HttpWebRequest)HttpWebRequest.Create(URL);
+                // ProxyMode 2 uses the configured proxy with credentials, and 0 uses the system
+                // default proxy. Any other value leaves the request's own default proxy setting in
+                // place.
+                if (proxy.ProxyMode == 2)
+                {
+                    WebProxy httpWebProxy = new WebProxy(proxy.IPAddress + ":" + proxy.Port);
+                    httpWebProxy.Credentials = new NetworkCredential(proxy.UserID, proxy.Password);
+                    wReq.Proxy = httpWebProxy;
+                }
+                else if (proxy.ProxyMode == 0)
+                {
+                    wReq.Proxy = WebProxy.GetDefaultProxy();
+                }
+                // Encoding as ASCII turns any character above 127 into '?'. The encoded request
+                // builders only produce ASCII, but raw XML or JSON containing non-ASCII text is
+                // changed even though the header says utf-8.
+                byte[] data = System.Text.Encoding.ASCII.GetBytes(requestascii);
+                wReq.Method = "POST";
+                wReq.ContentType = "application/json;charset=utf-8";
+                // ContentLength must equal the bytes written, so it is taken from the encoded
+                // array and not from the string length.
+                wReq.ContentLength = data.Length;
+                Stream stream = wReq.GetRequestStream();
+                stream.Write(data, 0, data.Length);
+                stream.Close();
+                HttpWebResponse wResp = (HttpWebResponse)wReq.GetResponse();
+                StreamReader sr = new StreamReader(wResp.GetResponseStream(),
+                    System.Text.Encoding.Default);
+                string txt = sr.ReadToEnd();
+                return txt;
+            }
+            catch (Exception exp)
+            {
+                logger.Error("HttpUtility Exception:" + exp);
+                // Network and HTTP errors, including non-success status codes, are returned as
+                // exception text in place of the response body.
+                return exp + "";
+            }
+            finally
+            {
+            }
+
+
+
+        }
+    }
+}
