@@ -128,7 +128,7 @@ namespace Ralralio.NORVIRA.APIClient
                     // Base64 output can contain '+', '/' and '=', which are not safe in a URL, so
                     // the Base64 text is URL-encoded as well. For example, 10 UTF-8 bytes give
                     // 4*ceil(10/3) = 16 Base64 chars ending in "==", which becomes "%3d%3d".
-                    return HttpUtility.UrlEncode(attCipherText);  
+                    return System.Web.HttpUtility.UrlEncode(attCipherText);  
                 }
                 else
                 {
