@@ -225,6 +225,7 @@ namespace Ralralio.VELROVIK.Updater
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ABAS-UPDATER";
             this.Load += new System.EventHandler(this.AutoUpdater_Load);
+            this.Resize += new System.EventHandler(this.AutoUpdater_Resize);
             this.panel3.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -163,8 +163,8 @@ namespace Ralralio.VELROVIK.Updater
                 BtnYes.Visible = false;
                 BtnNo.Visible = false;
                 LblUpdates.Text = "Checking for available Updates ...";
-                // Folder holding the updater, e.g. C:\App\Updater.exe gives C:\App.
-                string strPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+                // Folder holding the updater, e.g. C:\App.
+                string strPath = Application.StartupPath;
                 CheckingUpdates ObjUpdates = new CheckingUpdates(strPath);
                 ObjUpdates.Eevent_NewUpdates += new Del_NewUpdates(GettingNewVersion);
                 ObjUpdates.Eevent_NoUpdates += new Del_NoUpdates(NoUpdates);
@@ -255,11 +255,11 @@ namespace Ralralio.VELROVIK.Updater
             panel3.Visible = true;
             LblDownLoad.Text = "Downloading Updates...";
             lblUpdating.Text = "Updating TSTS-ABAS " + strRemoteFileVersion;
-            string strPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+            string strPath = Application.StartupPath;
             // The download goes to temp\Ralralio.NORVIRA.dat beside the updater, e.g.
             // C:\App\temp\Ralralio.NORVIRA.dat, and the target is C:\App\Ralralio.NORVIRA.exe.
             strPath += "\\temp\\Ralralio.NORVIRA.dat";
-            string strFilePath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+            string strFilePath = Application.StartupPath;
             strFilePath += "\\Ralralio.NORVIRA.exe";
 
             FileDownLoad FileDnLoad = new FileDownLoad(strPath, strFilePath, strRemoteFileVersion);
@@ -278,7 +278,9 @@ namespace Ralralio.VELROVIK.Updater
         }
         void DownLoadClose()
         {
-            // The download is finished, so Cancel and the progress bar are hidden.
+            // The update is installed, so the temp folder goes, and Cancel and the progress bar
+            // are hidden.
+            ClosingThreads();
             LblDownLoad.Text = "Updations Are Complete";
             BtnCancel.Visible = false;
             progressBar3.Visible = false;
@@ -311,7 +313,7 @@ namespace Ralralio.VELROVIK.Updater
         {
             // This builds the same temp path as DownLoadNewVersion, so the folder removed here is
             // the one holding the downloaded file.
-            string strPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+            string strPath = Application.StartupPath;
 
             strPath += "\\temp\\Ralralio.NORVIRA.dat";
             // Strip the file name, e.g. C:\App\temp\Ralralio.NORVIRA.dat gives C:\App\temp. The

@@ -44,17 +44,27 @@ namespace Ralralio.VELROVIK.Updater
         /// There is no await here, so the body runs to completion before the caller continues. On
         /// any failure it only logs, and the version fields keep their earlier values.
         /// </summary>
+        /// <summary>
+        /// Address of version.txt on the update server for the "Env" setting; the update files sit
+        /// beside it. Each environment's address may be set in appSettings.
+        /// </summary>
+        public static string VersionUrl()
+        {
+            string env = "", url;
+            env = ConfigurationManager.AppSettings["Env"] ?? "";
+            LogManager.GetLogger("ErrorLog").Info("Current env:" + env.ToString());
+            if (env == "PP")
+                url = ConfigurationManager.AppSettings["PreProdUpdateUrl"] ?? " https://updates.example/account/devices/downloads/desktop/version.txt";
+            else //Production env
+                url = ConfigurationManager.AppSettings["ProdUpdateUrl"] ?? " https://updates.example/account/devices/downloads/desktop/version.txt";
+            return url;
+        }
+
         private async void GettingRemoteFileInfo()
         {
             try
             {
-                string env = "", url;
-                env = ConfigurationManager.AppSettings["Env"] ?? "";
-                logger.Info("Current env:" + env.ToString());
-                if (env == "PP")
-                    url = " https://updates.example/account/devices/downloads/desktop/version.txt";
-                else //Production env
-                    url = " https://updates.example/account/devices/downloads/desktop/version.txt";
+                string url = VersionUrl();
 
                 // This setting is process-wide and applies to later connections too.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
