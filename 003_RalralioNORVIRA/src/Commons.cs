@@ -10,8 +10,11 @@ namespace Ralralio.NORVIRA
         public static string lat = "";
         public static string lon = "";
 
-        public static string PreProdUrl = "https://uatattendance.example/apiv31/api/tstsabas/";
-        public static string ProdUrl = "https://uatattendance.example/apiv31/api/tstsabas/";
+        /// <summary>
+        /// Attendance server base addresses; appSettings PreProdUrl and ProdUrl may set them.
+        /// </summary>
+        public static string PreProdUrl = System.Configuration.ConfigurationManager.AppSettings["PreProdUrl"] ?? "https://uatattendance.example/apiv31/api/tstsabas/";
+        public static string ProdUrl = System.Configuration.ConfigurationManager.AppSettings["ProdUrl"] ?? "https://uatattendance.example/apiv31/api/tstsabas/";
         public static string captype = "FP";
 
         private static string deviceName;

@@ -57,11 +57,11 @@ namespace Ralralio.NORVIRA
                         String SaveRedirect = "";
                         if (Properties.Settings.Default.environment == 0)
                         {
-                            SaveRedirect = "https://uat-news.example/news/news.txt";
+                            SaveRedirect = ConfigurationManager.AppSettings["PreProdNewsUrl"] ?? "https://uat-news.example/news/news.txt";
                         }
                         else
                         {
-                            SaveRedirect = "https://news.example/news/news.txt";
+                            SaveRedirect = ConfigurationManager.AppSettings["ProdNewsUrl"] ?? "https://news.example/news/news.txt";
                         }
                         Commons.scolldata = new System.Net.WebClient().DownloadString(SaveRedirect);
                     }

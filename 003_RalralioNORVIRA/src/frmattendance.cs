@@ -432,7 +432,7 @@ namespace Ralralio.NORVIRA
                             // A fingerprint capture accepts only the listed fingerprint scanners.
                             // Any other device leaves xi null, and the user gets the "no device
                             // attached" message.
-                            if (((DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName)).In(DeviceType.Mantra, DeviceType.Secugen, DeviceType.Startek, DeviceType.Morpho, DeviceType.DigitalPersona, DeviceType.Syncbyte))
+                            if (((DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName)).In(DeviceType.Mantra, DeviceType.SecuGen, DeviceType.Startek, DeviceType.Morpho, DeviceType.DigitalPersona, DeviceType.SyncByte))
                             {
                                 switch (dt)
                                 {
@@ -442,7 +442,7 @@ namespace Ralralio.NORVIRA
                                     case DeviceType.Startek:
                                         xi = Startek.GetDevice();
                                         break;
-                                    case DeviceType.Secugen:
+                                    case DeviceType.SecuGen:
                                         xi = SecuGen.GetDevice();
                                         break;
                                     case DeviceType.Morpho:
@@ -451,7 +451,7 @@ namespace Ralralio.NORVIRA
                                     case DeviceType.DigitalPersona:
                                         xi = DigitalPersona.GetDevice();
                                         break;
-                                    case DeviceType.Syncbyte:
+                                    case DeviceType.SyncByte:
                                         xi = SyncByte.GetDevice();
                                         break;
                                     default:
@@ -462,13 +462,13 @@ namespace Ralralio.NORVIRA
                         }
                         else if (captype == "IRIS")
                         {
-                            // An iris capture accepts only DeviceType.Iris, so a fingerprint
+                            // An iris capture accepts only DeviceType.Biomatiques, so a fingerprint
                             // scanner here also leaves xi null.
-                            if (((DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName)).In(DeviceType.Iris))
+                            if (((DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName)).In(DeviceType.Biomatiques))
                             {
                                 switch (dt)
                                 {
-                                    case DeviceType.Iris:
+                                    case DeviceType.Biomatiques:
                                         xi = Biomatiques.GetDevice();
                                         break;
                                     default:

@@ -54,6 +54,8 @@ namespace Ralralio.NORVIRA.APIClient
                 StreamReader sr = new StreamReader(wResp.GetResponseStream(),
                     System.Text.Encoding.Default);
                 string txt = sr.ReadToEnd();
+                // Closing the response frees its connection; the host allows only two at a time.
+                wResp.Close();
                 return txt;
             }
             catch (Exception exp)
