@@ -146,7 +146,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public InputState StateNormal { get; private set; }
     }
 
-    /// <summary>A heading with its description below it, in the header's two lines.</summary>
+    /// <summary>A heading followed by its description.</summary>
     public class KryptonHeader : Label
     {
         public KryptonHeader()
@@ -174,7 +174,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
             void Show()
             {
-                owner.Text = heading + (description == "" ? "" : Environment.NewLine + description);
+                owner.Text = heading + (description == "" ? "" : "  -  " + description);
             }
         }
     }

@@ -290,6 +290,8 @@ namespace Ralralio.DeviceLibrary.Device
                 System.IO.Stream s = webResponse.GetResponseStream();
                 System.IO.StreamReader sr = new System.IO.StreamReader(s);
                 String xmlResponse = sr.ReadToEnd();
+                // Closing the response frees its connection; the service allows only two at a time.
+                webResponse.Close();
                 // ReadToEnd returns an empty string rather than null, so this branch always runs,
                 // and an empty reply fails in LoadXml.
                 if (xmlResponse != null)

@@ -65,6 +65,8 @@ namespace Ralralio.DeviceLibrary.Device
                 var stream = response.GetResponseStream();
                 var sr = new StreamReader(stream);
                 var pidDatastr = sr.ReadToEnd();
+                // Closing the response frees its connection; the service allows only two at a time.
+                response.Close();
 
                 if (pidDatastr != null)
                 {

@@ -135,6 +135,8 @@ namespace Ralralio.DeviceLibrary.Device
                 WebResponse response_ = request.GetResponse();
                 StreamReader sr = new StreamReader(response_.GetResponseStream(), Encoding.UTF8);
                 response = sr.ReadToEnd();
+                // Closing the response frees its connection; the service allows only two at a time.
+                response_.Close();
 
             }
             catch (Exception ex)

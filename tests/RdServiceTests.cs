@@ -1,0 +1,76 @@
+using System;
+using System.Text;
+using mantra.device.reg.aadhaar.framework;
+using Ralralio.DeviceLibrary.Device;
+using Ralralio.NORVIRA;
+using Xunit;
+using Device = Ralralio.DeviceLibrary.Device.Device;
+
+namespace Ralralio.Tests
+{
+    [Collection("stubs")]
+    public class RdServiceTests
+    {
+        public const int Port = 11100;
+
+        static readonly Device[] devices = { Mantra.GetDevice(), Startek.GetDevice(), SecuGen.GetDevice(), Morpho.GetDevice(), DigitalPersona.GetDevice(), SyncByte.GetDevice(), NextBiometrics.GetDevice(), Biomatiques.GetDevice() };
+
+        [Fact]
+        public void DiscoveryFindsTheReadyServiceAndItsSerial()
+        {
+            using (new Stub("rd_service.py", Port + 3, "Integra"))
+            {
+                var scanner = new RDScanner();
+                var rds = scanner.DiscoverRDService();
+                Assert.Equal("DigitalPersona", scanner.DeviceName);
+                Assert.Equal("http://127.0.0.1:" + (Port + 3), rds.path);
+                Assert.Equal("/rd/capture", rds.capture);
+                Assert.Equal("SNINT11103", scanner.SerialNumber);
+            }
+            Assert.Null(new RDScanner().DiscoverRDService());
+        }
+
+        [Fact]
+        public void EveryDeviceClassCapturesThroughItsOwnPath()
+        {
+            using (new Stub("rd_service.py", Port, "Mantra"))
+            {
+                foreach (var device in devices)
+                {
+                    foreach (string mode in new[] { "1", "2" })
+                    {
+                        string result = device.ScanBiometrics("http://127.0.0.1:" + Port, "PP", mode);
+                        var pid = (PidData)new XMLUtils().Deserialize(typeof(PidData), Encoding.UTF8.GetString(Convert.FromBase64String(result)));
+                        Assert.Equal("0", pid.resp.errCode);
+                        Assert.Equal(device is Biomatiques ? "1" : "0", pid.resp.iCount);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void AFailedCaptureGivesErrorText()
+        {
+            using (new Stub("rd_service.py", Port, "Mantra 720"))
+            {
+                foreach (var device in devices)
+                    Assert.StartsWith("Error", device.ScanBiometrics("http://127.0.0.1:" + Port, "PP", "1"));
+            }
+            Assert.DoesNotContain("PidData", Mantra.GetDevice().ScanBiometrics("http://127.0.0.1:" + Port, "PP", "1"));
+        }
+
+        [Fact]
+        public void PidXmlReadsTheCapturedFields()
+        {
+            using (new Stub("rd_service.py", Port, "Mantra"))
+            {
+                var pid = pidxml.Getpidxml(Mantra.GetDevice().ScanBiometrics("http://127.0.0.1:" + Port, "PP", "1"));
+                Assert.Equal("0", pid.errCode);
+                Assert.Equal("SNMAN11100", pid.srno);
+                Assert.Equal("STUB100", pid.mi);
+                Assert.False(string.IsNullOrEmpty(pid.SKEY) || string.IsNullOrEmpty(pid.Hmac) || string.IsNullOrEmpty(pid.Data) || string.IsNullOrEmpty(pid.ci));
+            }
+            Assert.Null(pidxml.Getpidxml("").errCode);
+        }
+    }
+}
