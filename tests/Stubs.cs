@@ -54,9 +54,9 @@ namespace Ralralio.Tests
     static class MonoWeb
     {
         /// <summary>
-        /// Under Mono, HttpUtility's default encoder loads System.Web's configuration, which then
-        /// hides the appSettings of the test's config; the attendance program sets the same
-        /// encoder at its start.
+        /// Under Mono, once HttpUtility's default encoder has loaded System.Web's configuration,
+        /// the appSettings of the test host's config can no longer be read; the plain encoder
+        /// needs no configuration.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void UsePlainEncoder()
