@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -138,6 +139,36 @@ namespace Ralralio.Tests
                 foreach (Form open in Application.OpenForms)
                     if (open is frmMain) { Assert.True(open.Visible); open.Hide(); }
             }
+        }
+
+        [Fact]
+        public void SplashOpensOnboardingForANewDeviceAndTheMainScreenForABoardedOne()
+        {
+            using (new Stub("rd_service.py", RdServiceTests.Port, "Mantra"))
+            using (Server())
+            {
+                Settings["onboard"] = false;
+                Assert.IsType<frmDeviceOnBoard>(FormOpenedBySplash());
+                Settings["did"] = Onboard();
+                Settings["onboard"] = true;
+                var main = FormOpenedBySplash();
+                Assert.IsType<frmMain>(main);
+                Assert.Contains("Device - Mantra", ((StatusStrip)Control("statusStrip1", main)).Items["tsLblStatus"].Text);
+            }
+        }
+
+        /// <summary>Runs the splash's scan and its completion as its worker does.</summary>
+        static Form FormOpenedBySplash()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                open.Hide();
+            using (var splash = new frmSplash())
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(frmSplash).GetMethod("bgRDScan_DoWork", flags).Invoke(splash, new object[] { null, null });
+                typeof(frmSplash).GetMethod("RdScanComplete", flags).Invoke(splash, null);
+            }
+            return Application.OpenForms.Cast<Form>().Single(f => f.Visible);
         }
 
         static Control Control(string name, Form form)
