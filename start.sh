@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Runs a program from build/ under Mono with the stand-ins of stubs/ on 127.0.0.1.
 #   ./start.sh [--fresh] [updater]
-#     --fresh      forget the saved user settings (a first start: onboarding again)
+#     --fresh      forget the saved user settings and the attendance stand-in's devices
+#                  (a first start: onboarding again)
 #     updater      run Ralralio.VELROVIK.Updater.exe alone instead of Ralralio.NORVIRA.exe
 #   UPDATE_TO=1.0.1     the update server offers that version (the file is a copy of the program)
 #   RD_VENDOR=Mantra    the RD service stand-in's vendor text (Biomatiques is the iris device);
@@ -19,7 +20,9 @@ for a in "$@"; do
     updater) program=Ralralio.VELROVIK.Updater.exe ;;
   esac
 done
-[ $fresh = 1 ] && rm -rf "$HOME"/.local/share/Ralralio/Ralralio.NORVIRA.exe_*
+# The attendance stand-in keeps its onboarded devices here between starts.
+devices="$app/attendance_devices.json"
+[ $fresh = 1 ] && rm -rf "$HOME"/.local/share/Ralralio/Ralralio.NORVIRA.exe_* "$devices"
 
 site=$(mktemp -d)
 installed=$(sed -n 's/.*key="Appversion" value="\([^"]*\)".*/\1/p' "$app/Ralralio.NORVIRA.exe.config")
@@ -42,7 +45,7 @@ CONF
 pids=()
 trap 'kill ${pids[@]} 2>/dev/null; rm -rf "$site"' EXIT
 python3 "$here/stubs/file_server.py" 8081 "$site" 2>/dev/null & pids+=($!)
-python3 "$here/stubs/attendance_server.py" 8082 "${CODE:-ABC123:1000:Head Office}" --authmode "${AUTHMODE:-1}" & pids+=($!)
+python3 "$here/stubs/attendance_server.py" 8082 "${CODE:-ABC123:1000:Head Office}" --authmode "${AUTHMODE:-1}" --state "$devices" & pids+=($!)
 vendor=${RD_VENDOR:-Mantra}
 [ "$vendor" = none ] || { python3 "$here/stubs/rd_service.py" 11100 "$vendor" "${RD_ERROR:-0}" & pids+=($!); }
 sleep 0.5

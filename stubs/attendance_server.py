@@ -1,8 +1,11 @@
 #!/usr/bin/env python3
 """Stand-in for the attendance server, which can't be had here: a small working replacement that
-holds devices and attendees in memory and answers from what it is sent.
+holds its onboarded devices (did -> devstatus) in memory, or in the JSON file given by --state,
+read at start and written after each onboarding and device activation, and answers from what it
+is sent.
 
-    python3 stubs/attendance_server.py PORT CODE:LOCID:LOCNAME [CODE:LOCID:LOCNAME ...] [--authmode 1|2]
+    python3 stubs/attendance_server.py PORT CODE:LOCID:LOCNAME [CODE:LOCID:LOCNAME ...]
+        [--authmode 1|2] [--state FILE]
 
 Every address is under /api/ (the program's base address), every reply JSON with respcode and
 respdesc:
@@ -12,13 +15,15 @@ respdesc:
   activatedevice              URL-encoded Base64 SynAuth XML: checks the device and the capture
                               fields (Skey, Hmac, Data); the device becomes active (devstatus 1)
   getattendeeactivationmodeN  200 with the authmode chosen at start
-  activateattendee            SynAuth or SynKyc XML as above: the attendee is activated
-  punchattendance             SynAuth XML: accepted only from an active device; records attendee and
-                              time; respdesc is Base64-encoded, in success and error replies alike
+  activateattendee            SynAuth or SynKyc XML as above: 200 naming the attendee
+  punchattendance             SynAuth XML: accepted only from an active device, 200 naming the
+                              attendee and time; respdesc is Base64-encoded, in success and error
+                              replies alike
 """
 import base64
 import http.server
 import json
+import os
 import sys
 import threading
 import time
@@ -27,16 +32,31 @@ import xml.etree.ElementTree as ET
 
 port = int(sys.argv[1])
 args = sys.argv[2:]
-authmode = "1"
-if "--authmode" in args:
-    i = args.index("--authmode")
-    authmode = args[i + 1]
+
+
+def option(name, default):
+    if name not in args:
+        return default
+    i = args.index(name)
+    value = args[i + 1]
     del args[i:i + 2]
+    return value
+
+
+authmode = option("--authmode", "1")
+state = option("--state", None)
 codes = {code: (locid, locname) for code, locid, locname in (a.split(":", 2) for a in args)}
-devices = {}    # did -> {"locid", "locname", "mac", "devstatus"}
-attendees = {}  # attid -> authmode it was activated with
-punches = []    # (did, attid, time)
+devices = {}  # did -> devstatus
+if state and os.path.exists(state):
+    with open(state) as f:
+        devices = {int(did): devstatus for did, devstatus in json.load(f).items()}
 lock = threading.Lock()
+
+
+def save():
+    if state:
+        with open(state, "w") as f:
+            json.dump(devices, f)
 
 
 def b64(text):
@@ -80,7 +100,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
                 did = int((urllib.parse.parse_qs(url.query).get("did") or ["0"])[0])
                 if did not in devices:
                     return self.reply(respcode="400", respdesc="Device not found")
-                return self.reply(respcode="200", respdesc="Device status", devstatus=devices[did]["devstatus"])
+                return self.reply(respcode="200", respdesc="Device status", devstatus=devices[did])
             if name.startswith("getattendeeactivationmode"):
                 did = int(name[len("getattendeeactivationmode"):] or 0)
                 if did not in devices:
@@ -90,22 +110,21 @@ class Handler(http.server.BaseHTTPRequestHandler):
                 root, did, error = capture_request(body)
                 if error:
                     return self.reply(respcode=error[0], respdesc=error[1])
-                devices[did]["devstatus"] = 1
+                devices[did] = 1
+                save()
                 return self.reply(respcode="200", respdesc="Device %d activated by %s" % (did, root.get("attid")))
             if name == "activateattendee":
                 root, did, error = capture_request(body)
                 if error:
                     return self.reply(respcode=error[0], respdesc=error[1])
-                attendees[root.get("attid")] = "1" if root.tag == "SynAuth" else "2"
                 return self.reply(respcode="200", respdesc="Attendee %s activated" % root.get("attid"))
             if name == "punchattendance":
                 root, did, error = capture_request(body)
-                if not error and devices[did]["devstatus"] != 1:
+                if not error and devices[did] != 1:
                     error = ("403", "Device is not active")
                 if error:
                     return self.reply(respcode=error[0], respdesc=b64(error[1]))
                 now = time.strftime("%d-%m-%Y %H:%M:%S")
-                punches.append((did, root.get("attid"), now))
                 return self.reply(respcode="200", respdesc=b64("Attendance marked for %s at %s" % (root.get("attid"), now)))
         self.reply(respcode="404", respdesc="Unknown request " + url.path)
 
@@ -118,7 +137,8 @@ class Handler(http.server.BaseHTTPRequestHandler):
             return self.reply(respcode="404", respdesc="Invalid device activation code")
         locid, locname = codes[inputs["dac"]]
         did = 1001 + len(devices)
-        devices[did] = {"locid": locid, "locname": locname, "mac": inputs.get("devmacid"), "devstatus": -1}
+        devices[did] = -1
+        save()
         self.reply(respcode="200", respdesc="Device on boarded", did=did, locid=locid, locname=locname, devstatus=-1)
 
     def log_message(self, *args):

@@ -41,10 +41,6 @@ namespace Ralralio.VELROVIK.Updater
         }
 
         /// <summary>
-        /// There is no await here, so the body runs to completion before the caller continues. On
-        /// any failure it only logs, and the version fields keep their earlier values.
-        /// </summary>
-        /// <summary>
         /// Address of version.txt on the update server for the "Env" setting; the update files sit
         /// beside it. Each environment's address may be set in appSettings.
         /// </summary>
@@ -60,6 +56,10 @@ namespace Ralralio.VELROVIK.Updater
             return url;
         }
 
+        /// <summary>
+        /// There is no await here, so the body runs to completion before the caller continues. On
+        /// any failure it only logs, and the version fields keep their earlier values.
+        /// </summary>
         private async void GettingRemoteFileInfo()
         {
             try
