@@ -34,7 +34,7 @@ namespace Ralralio.Tests
 
         static Stub Server(string authmode = "1")
         {
-            return new Stub("attendance_server.py", ServerPort, "ABC123:1000:Head-Office --authmode " + authmode);
+            return new Stub("attendance_server.py", ServerPort, "ABC123:1000:Head-Office ZÜRICH7:1000:Head-Office --authmode " + authmode);
         }
 
         static JObject Json(string reply) { return JObject.Parse(reply); }
@@ -67,6 +67,7 @@ namespace Ralralio.Tests
             {
                 Assert.Equal("Device Activation code is empty", apimethods.DeviceOnBoarding("", Mac));
                 Assert.Equal("404", (string)Json(apimethods.DeviceOnBoarding("WRONG", Mac))["respcode"]);
+                Assert.Equal("200", (string)Json(apimethods.DeviceOnBoarding("ZÜRICH7", Mac))["respcode"]);
                 var reply = Json(apimethods.DeviceOnBoarding("ABC123", Mac));
                 Assert.Equal("200", (string)reply["respcode"]);
                 Assert.Equal("1000", (string)reply["locid"]);
@@ -120,6 +121,9 @@ namespace Ralralio.Tests
             using (Server())
                 Assert.Equal("400", (string)Json(HttpUtility.SendRequest("", "http://127.0.0.1:" + ServerPort + "/api/getdevicestatus?did=5", new ProxySettings()))["respcode"]);
             Assert.Contains("WebException", HttpUtility.SendRequest("", "http://127.0.0.1:" + ServerPort + "/api/getdevicestatus?did=5", new ProxySettings()));
+            // An error status gives the server's reply (here the file server's page for POST).
+            using (new Stub("file_server.py", ServerPort, Stub.NewFolder()))
+                Assert.Contains("Error code explanation", HttpUtility.SendRequest("", "http://127.0.0.1:" + ServerPort + "/", new ProxySettings()));
         }
 
         [Fact]

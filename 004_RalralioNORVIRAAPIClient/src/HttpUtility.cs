@@ -38,31 +38,39 @@ namespace Ralralio.NORVIRA.APIClient
                 {
                     wReq.Proxy = WebProxy.GetDefaultProxy();
                 }
-                // Encoding as ASCII turns any character above 127 into '?'. The encoded request
-                // builders only produce ASCII, but raw XML or JSON containing non-ASCII text is
-                // changed even though the header says utf-8.
-                byte[] data = System.Text.Encoding.ASCII.GetBytes(requestascii);
+                // UTF-8, as the header says, so non-ASCII text in raw XML or JSON is sent as it is.
+                byte[] data = System.Text.Encoding.UTF8.GetBytes(requestascii);
                 wReq.Method = "POST";
                 wReq.ContentType = "application/json;charset=utf-8";
                 // ContentLength must equal the bytes written, so it is taken from the encoded
                 // array and not from the string length.
                 wReq.ContentLength = data.Length;
-                Stream stream = wReq.GetRequestStream();
-                stream.Write(data, 0, data.Length);
-                stream.Close();
-                HttpWebResponse wResp = (HttpWebResponse)wReq.GetResponse();
-                StreamReader sr = new StreamReader(wResp.GetResponseStream(),
-                    System.Text.Encoding.Default);
-                string txt = sr.ReadToEnd();
+                using (Stream stream = wReq.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
                 // Closing the response frees its connection; the host allows only two at a time.
-                wResp.Close();
-                return txt;
+                using (HttpWebResponse wResp = (HttpWebResponse)wReq.GetResponse())
+                using (StreamReader sr = new StreamReader(wResp.GetResponseStream(), System.Text.Encoding.UTF8))
+                {
+                    return sr.ReadToEnd();
+                }
             }
             catch (Exception exp)
             {
                 logger.Error("HttpUtility Exception:" + exp);
-                // Network and HTTP errors, including non-success status codes, are returned as
-                // exception text in place of the response body.
+                // A non-success status still carries the server's reply, which is returned (and
+                // its connection freed). A network error has no reply, so its text is returned
+                // in place of the response body.
+                WebResponse errorResponse = (exp as WebException)?.Response;
+                if (errorResponse != null)
+                {
+                    using (errorResponse)
+                    using (StreamReader sr = new StreamReader(errorResponse.GetResponseStream(), System.Text.Encoding.UTF8))
+                    {
+                        return sr.ReadToEnd();
+                    }
+                }
                 return exp + "";
             }
             finally
