@@ -1,5 +1,8 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using mantra.device.reg.aadhaar.framework;
 using Ralralio.DeviceLibrary.Device;
 using Ralralio.NORVIRA;
@@ -28,6 +31,26 @@ namespace Ralralio.Tests
                 Assert.Equal("SNINT11103", scanner.SerialNumber);
             }
             Assert.Null(new RDScanner().DiscoverRDService());
+            // A port that answers with something else is passed over.
+            var other = new TcpListener(IPAddress.Loopback, Port);
+            other.Start();
+            new Thread(() =>
+            {
+                using (var client = other.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    stream.Read(new byte[4096], 0, 4096);
+                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\nnot an RD service");
+                    stream.Write(reply, 0, reply.Length);
+                }
+            }).Start();
+            using (new Stub("rd_service.py", Port + 1, "Mantra"))
+            {
+                var scanner = new RDScanner();
+                Assert.Equal("http://127.0.0.1:" + (Port + 1), scanner.DiscoverRDService().path);
+                Assert.Equal("Mantra", scanner.DeviceName);
+            }
+            other.Stop();
         }
 
         [Fact]
@@ -57,6 +80,7 @@ namespace Ralralio.Tests
                     Assert.StartsWith("Error", device.ScanBiometrics("http://127.0.0.1:" + Port, "PP", "1"));
             }
             Assert.DoesNotContain("PidData", Mantra.GetDevice().ScanBiometrics("http://127.0.0.1:" + Port, "PP", "1"));
+            Assert.Contains("WebException", SyncByte.GetDevice().ScanBiometrics("http://127.0.0.1:" + Port, "PP", "1"));
         }
 
         [Fact]

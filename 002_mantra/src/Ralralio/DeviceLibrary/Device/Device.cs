@@ -532,10 +532,9 @@ namespace Ralralio.DeviceLibrary.Device
                         }
                         catch (Exception ex)
                         {
+                            // A port that answers with unreadable data is skipped like one that
+                            // does not answer, and the scan goes on.
                             logger.Error("Discover RDService :" + ex);
-                            // Rethrowing means one port that answers with unreadable data aborts
-                            // the whole scan; the outer catch then turns it into an error result.
-                            throw ex;
                         }
                     }
                 }
@@ -574,6 +573,8 @@ namespace Ralralio.DeviceLibrary.Device
                             SerialNumber = Sno;
 
                         }
+                        else
+                            Sno = "";
 
                     }
                     else

@@ -49,9 +49,8 @@ namespace Ralralio.DeviceLibrary.Device
 
 
                 string pidDatastr = InvokeRDService(url, "/rd/capture", "CAPTURE", pidOptionsxml);
-                // InvokeRDService returns "" rather than null, so this branch is always taken. An
-                // empty reply makes LoadXml throw, so a transport failure comes back as XML
-                // exception text.
+                // InvokeRDService returns "" rather than null, so this branch is always taken. A
+                // transport failure throws out of InvokeRDService and comes back as its text.
                 if (pidDatastr != null)
                 {
                     XmlDocument doc = new XmlDocument();
@@ -88,7 +87,7 @@ namespace Ralralio.DeviceLibrary.Device
         }
         /// <summary>
         /// Sends pidOptions as a UTF-8 body to url + methodInfo using the verb methodName. Any
-        /// exception is dropped and "" is returned, so callers cannot see why a call failed.
+        /// exception is thrown on to the caller.
         /// </summary>
         private String InvokeRDService(String url, String methodInfo, String methodName, String pidOptions)
         {
@@ -139,9 +138,10 @@ namespace Ralralio.DeviceLibrary.Device
                 response_.Close();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                // The caller's catch reports why the call failed.
+                throw;
             }
             return response ?? "";
         }

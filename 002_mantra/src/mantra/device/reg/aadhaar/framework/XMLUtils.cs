@@ -30,7 +30,7 @@ namespace mantra.device.reg.aadhaar.framework
                 ns.Add( string.Empty, string.Empty );
 
                 xs.Serialize( memoryStream, obj, ns );
-                XmlizedString = Encoding.Default.GetString( memoryStream.ToArray() );
+                XmlizedString = Encoding.UTF8.GetString( memoryStream.ToArray() );
 
                 // Writing to a stream puts a UTF-8 byte-order mark first; cutting at the
                 // declaration drops whatever that mark decodes to.
@@ -125,9 +125,8 @@ namespace mantra.device.reg.aadhaar.framework
 
             try
             {
-                // Bytes come from the system default code page while the reader decodes by the
-                // encoding that xml declares, so the two agree only for ASCII text.
-                memoryStream = new MemoryStream( Encoding.Default.GetBytes( xml ) );
+                // The bytes are UTF-8, the encoding that xml declares.
+                memoryStream = new MemoryStream( Encoding.UTF8.GetBytes( xml ) );
                 obj = ser.Deserialize( memoryStream );
 
                 return obj;
@@ -168,9 +167,9 @@ namespace mantra.device.reg.aadhaar.framework
                     sw.Dispose();
                 }
                 // A StringWriter makes the serializer declare utf-16. Removing that attribute
-                // makes the reader detect the encoding from the bytes, which are not UTF-16.
+                // makes the reader take the bytes as UTF-8, which they are.
                 xml = xml.Replace( "encoding=\"utf-16\"", string.Empty );
-                memoryStream = new MemoryStream( Encoding.Default.GetBytes( xml ) );
+                memoryStream = new MemoryStream( Encoding.UTF8.GetBytes( xml ) );
                 obj = ser.Deserialize( memoryStream );
 
                 return obj;

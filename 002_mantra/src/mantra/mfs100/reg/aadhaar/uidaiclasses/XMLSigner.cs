@@ -109,7 +109,7 @@ namespace mantra.mfs100.reg.aadhaar.uidaiclasses
                 doc.DocumentElement.AppendChild( doc.ImportNode( xmlDigitalSignature, true ) );
                 MemoryStream mStrm = new MemoryStream();
                 doc.Save( mStrm );
-                string SignedXml = System.Text.Encoding.Default.GetString( mStrm.ToArray() );
+                string SignedXml = System.Text.Encoding.UTF8.GetString( mStrm.ToArray() );
 
                 // Drops whatever precedes the declaration, such as a decoded encoding preamble. If
                 // no declaration is found, IndexOf gives -1 and Substring throws.
