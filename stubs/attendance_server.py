@@ -14,7 +14,7 @@ respdesc:
   getdevicestatus?did=N       200 with the device's devstatus, 400 for an unknown did
   activatedevice              URL-encoded Base64 SynAuth XML: checks the device and the capture
                               fields (Skey, Hmac, Data); the device becomes active (devstatus 1)
-  getattendeeactivationmodeN  200 with the authmode chosen at start
+  getattendeeactivationmode?did=N  200 with the authmode chosen at start
   activateattendee            SynAuth or SynKyc XML as above: 200 naming the attendee
   punchattendance             SynAuth XML: accepted only from an active device, 200 naming the
                               attendee and time; respdesc is Base64-encoded, in success and error
@@ -101,8 +101,8 @@ class Handler(http.server.BaseHTTPRequestHandler):
                 if did not in devices:
                     return self.reply(respcode="400", respdesc="Device not found")
                 return self.reply(respcode="200", respdesc="Device status", devstatus=devices[did])
-            if name.startswith("getattendeeactivationmode"):
-                did = int(name[len("getattendeeactivationmode"):] or 0)
+            if name == "getattendeeactivationmode":
+                did = int((urllib.parse.parse_qs(url.query).get("did") or ["0"])[0])
                 if did not in devices:
                     return self.reply(respcode="400", respdesc="Device not found")
                 return self.reply(respcode="200", respdesc="Attendee activation mode", authmode=authmode)

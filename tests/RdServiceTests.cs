@@ -95,6 +95,19 @@ namespace Ralralio.Tests
                 Assert.False(string.IsNullOrEmpty(pid.SKEY) || string.IsNullOrEmpty(pid.Hmac) || string.IsNullOrEmpty(pid.Data) || string.IsNullOrEmpty(pid.ci));
             }
             Assert.Null(pidxml.Getpidxml("").errCode);
+            // With no srno and a single additional_info item the discovered serial is used.
+            RDScanner.Sno = "SNFOUND";
+            string single = "<PidData><Resp errCode=\"0\" errInfo=\"\" /><DeviceInfo dpId=\"D\" rdsId=\"R\" rdsVer=\"1\" mi=\"M\" mc=\"C\" dc=\"DC\"><additional_info><Param name=\"x\" value=\"y\" /></additional_info></DeviceInfo><Skey ci=\"1\">K</Skey><Hmac>H</Hmac><Data>D</Data></PidData>";
+            Assert.Equal("SNFOUND", pidxml.Getpidxml(Convert.ToBase64String(Encoding.UTF8.GetBytes(single))).srno);
+        }
+
+        [Fact]
+        public void ReplyCheckTakesJsonObjectsAndArraysOnly()
+        {
+            Assert.True(Utilities.IsValidJson("{\"respcode\": \"200\"}"));
+            Assert.True(Utilities.IsValidJson(" [1, {\"a\": 2}] "));
+            Assert.False(Utilities.IsValidJson("[1, 2"));
+            Assert.False(Utilities.IsValidJson("System.Net.WebException: refused"));
         }
     }
 }

@@ -63,7 +63,8 @@ namespace Ralralio.NORVIRA
                         {
                             SaveRedirect = ConfigurationManager.AppSettings["ProdNewsUrl"] ?? "https://news.example/news/news.txt";
                         }
-                        Commons.scolldata = new System.Net.WebClient().DownloadString(SaveRedirect);
+                        using (WebClient client = new System.Net.WebClient())
+                            Commons.scolldata = client.DownloadString(SaveRedirect);
                     }
                     catch (Exception)
                     {

@@ -22,18 +22,20 @@ namespace Ralralio.NORVIRA
         {
             // The first IP-enabled adapter in WMI enumeration order wins. Every object is still
             // disposed after a match. The result is empty when no adapter is IP-enabled.
-            ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mc.GetInstances();
-            string MACAddress = string.Empty;
-            foreach (ManagementObject mo in moc)
+            using (ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+            using (ManagementObjectCollection moc = mc.GetInstances())
             {
-                if (MACAddress == string.Empty)
+                string MACAddress = string.Empty;
+                foreach (ManagementObject mo in moc)
                 {
-                    if ((bool)mo["IPEnabled"] == true) MACAddress = mo["MacAddress"].ToString();
+                    if (MACAddress == string.Empty)
+                    {
+                        if ((bool)mo["IPEnabled"] == true) MACAddress = mo["MacAddress"].ToString();
+                    }
+                    mo.Dispose();
                 }
-                mo.Dispose();
+                return MACAddress;
             }
-            return MACAddress;
         }
         private static GeoCoordinateWatcher Watcher = null;
         public static ILog logger = LogManager.GetLogger("ErrorLog");
@@ -102,13 +104,11 @@ namespace Ralralio.NORVIRA
             {
                 try
                 {
-                    var obj = JObject.Parse(input);
+                    var obj = JToken.Parse(input);
 
-                    foreach (var pair in obj)
+                    // An object's property values, or an array's items.
+                    foreach (var value in obj is JObject ? ((JObject)obj).PropertyValues() : obj.Children())
                     {
-                        var name = pair.Key;
-                        var value = pair.Value;
-
                         if (value.Type == JTokenType.Undefined)
                         {
                             return false;

@@ -83,6 +83,7 @@ namespace Ralralio.NORVIRA
             }
             catch (Exception ex)
             {
+                logger.Error("DeviceOnBoarding Exception :" + ex);
                 return ex.ToString();
             }
 
@@ -143,6 +144,7 @@ namespace Ralralio.NORVIRA
             }
             catch (Exception ex)
             {
+                logger.Error("DeviceActivation Exception :" + ex);
                 return ex.ToString();
             }
         }
@@ -232,6 +234,7 @@ namespace Ralralio.NORVIRA
             }
             catch (Exception ex)
             {
+                logger.Error("AttendeeActivation Exception :" + ex);
                 return ex.ToString();
             }
         }
@@ -291,6 +294,7 @@ namespace Ralralio.NORVIRA
             }
             catch (Exception ex)
             {
+                logger.Error("AttendancePunch Exception :" + ex);
                 return ex.ToString();
             }
         }
@@ -303,12 +307,11 @@ namespace Ralralio.NORVIRA
                 if (did != 0)
                 {
                     string jsondata = APIClient.AttendeeActivationMode.GenerateRequest(did);
-                    // The device id is appended directly after the path segment, with no query
-                    // key, unlike GetDeviceStatus.
+                    // The device id goes in the did query key, as for GetDeviceStatus.
                     if (Properties.Settings.Default.environment == 0)
-                        response = HttpUtility.SendRequest(jsondata, Commons.PreProdUrl + "getattendeeactivationmode" + did, frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(jsondata, Commons.PreProdUrl + "getattendeeactivationmode?did=" + did, frmSplash.ProxySettings);
                     else
-                        response = HttpUtility.SendRequest(jsondata, Commons.ProdUrl + "getattendeeactivationmode" + did, frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(jsondata, Commons.ProdUrl + "getattendeeactivationmode?did=" + did, frmSplash.ProxySettings);
                     logger.Debug("AttendeeActivationMode Response" + response);
                 }
                 else
@@ -320,6 +323,7 @@ namespace Ralralio.NORVIRA
             }
             catch (Exception ex)
             {
+                logger.Error("AttendeeActivationMode Exception :" + ex);
                 return ex.ToString();
             }
         }

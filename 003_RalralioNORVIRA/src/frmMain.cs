@@ -163,6 +163,7 @@ namespace Ralralio.NORVIRA
                                 picdm.Image = Resources.dm;
                                 picap.Image = Resources.apd;
                             }
+                            frmatt.Dispose();
                         }
                         else if (Settings.Default.devstatus == 0)
                         {
@@ -189,6 +190,7 @@ namespace Ralralio.NORVIRA
                                 picdm.Image = Resources.dm;
                                 picap.Image = Resources.apd;
                             }
+                            frmatt.Dispose();
                         }
 
                     }
@@ -239,6 +241,7 @@ namespace Ralralio.NORVIRA
                         Commons.Moduletype = "AttendeeActivation";
                         frmattendance frmatt = new frmattendance();
                         frmatt.ShowDialog();
+                        frmatt.Dispose();
                     }
 
                 }
@@ -294,6 +297,7 @@ namespace Ralralio.NORVIRA
                                 picdm.Image = Resources.dmd;
                                 picap.Image = Resources.ap;
                             }
+                            frmatt.Dispose();
 
                         }
                         else if (Settings.Default.devstatus == -1)

@@ -7,6 +7,7 @@ using System;
 using System.Configuration;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -32,14 +33,16 @@ namespace Ralralio.NORVIRA
         {
             try
             {
-                // Runs on the worker thread. An exception leaves clsrds as it was before this
-                // scan, and the completion handler decides from that value.
+                // Runs on the worker thread. An exception clears clsrds, so the completion handler
+                // reports that no RD service was found.
                 clsrds = rdscanner.DiscoverRDService();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Clears the name so no device name from an earlier scan is carried forward after
-                // a failed discovery.
+                logger.Error("RD Scan Exception :" + ex);
+                // Clears the service and the name so nothing from an earlier scan is carried
+                // forward after a failed discovery.
+                clsrds = null;
                 Commons.DeviceName = "";
             }
         }
@@ -66,11 +69,20 @@ namespace Ralralio.NORVIRA
                 klblversion.Text = "v" + ConfigurationManager.AppSettings["Appversion"];
 
                 //Updater Service
-                Process proc = new Process();
-                // The relative file name is resolved at start-up. If the start fails, the catch
-                // below reports it and the scan is never started.
-                proc.StartInfo = new ProcessStartInfo("Ralralio.VELROVIK.Updater.exe");
-                proc.Start();
+                try
+                {
+                    // The updater sits beside this program. If it cannot be started, that is
+                    // logged and the scan still starts.
+                    using (Process proc = new Process())
+                    {
+                        proc.StartInfo = new ProcessStartInfo(Path.Combine(Application.StartupPath, "Ralralio.VELROVIK.Updater.exe"));
+                        proc.Start();
+                    }
+                }
+                catch (Exception ue)
+                {
+                    logger.Error("Updater start Exception :" + ue);
+                }
 
                 // The scan is started last, so the proxy settings above are already filled when
                 // the device-status request runs.

@@ -46,6 +46,7 @@ namespace Ralralio.NORVIRA
             InitializeComponent();
             keyPad1.OnUserControlButtonClicked += new
                 KeyPad.ButtonClickedEventHandler(keyPad1_OnUserControlButtonClicked);
+            popuptime.Tick += popuptime_Tick1;
         }
 
         private void frmattendance_Load(object sender, EventArgs e)
@@ -330,7 +331,6 @@ namespace Ralralio.NORVIRA
                                                             // is 4 seconds, unless Ok is pressed first.
                                                             popuptime.Start();
                                                             popuptime.Interval = 4000;
-                                                            popuptime.Tick += popuptime_Tick1;
                                                         }
                                                         else
                                                         {
@@ -345,7 +345,6 @@ namespace Ralralio.NORVIRA
                                                             ActiveControl = ktxtattid;
                                                             popuptime.Start();
                                                             popuptime.Interval = 4000;
-                                                            popuptime.Tick += popuptime_Tick1;
                                                         }
                                                     }
                                                     else
@@ -625,9 +624,9 @@ namespace Ralralio.NORVIRA
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // An xpos of 0 means the marquee starts or restarts at the right edge of the form.
-            // Each later tick moves it 2 pixels to the left.
-            if (xpos == 0)
+            // An xpos of 0 or less means the marquee starts or restarts at the right edge of the
+            // form. Each later tick moves it 2 pixels to the left.
+            if (xpos <= 0)
             {
                 klblscroll.Text = Commons.scolldata;
                 // ypos keeps the label at a fixed height, 80.

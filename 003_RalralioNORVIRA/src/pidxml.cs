@@ -52,6 +52,8 @@ namespace Ralralio.NORVIRA
                                     var name = paramInfo[0].Attributes["name"].Value;
                                     oth.srno = paramInfo[0].Attributes["value"].Value;
                                 }
+                                else
+                                    oth.srno = Ralralio.DeviceLibrary.Device.RDScanner.Sno;
                                 
                             }
                             else

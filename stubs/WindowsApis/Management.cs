@@ -9,7 +9,7 @@ using System.Net.NetworkInformation;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         readonly string path;
 
@@ -28,15 +28,19 @@ namespace System.Management
                     { "MacAddress", string.Join(":", n.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2"))) },
                 })).ToList());
         }
+
+        public void Dispose() { }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly List<ManagementObject> objects;
 
         internal ManagementObjectCollection(List<ManagementObject> objects) { this.objects = objects; }
 
         public IEnumerator GetEnumerator() { return objects.GetEnumerator(); }
+
+        public void Dispose() { }
     }
 
     public class ManagementObject : IDisposable
