@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using Ralralio.VELROVIK.Updater;
 using Xunit;
 
@@ -44,6 +45,28 @@ namespace Ralralio.Tests
         {
             Assert.Equal("none", Check("2.0.1", "2.0.1"));
             Assert.Equal("new 2.0.2", Check("2.0.1", "2.0.2"));
+        }
+
+        [Fact]
+        public void AFailedVersionCheckOffersNoVersionAndStopsItsTimer()
+        {
+            string result = "";
+            int ticks = 0;
+            // The server has no version.txt.
+            using (new Stub("file_server.py", Port, Stub.NewFolder()))
+            {
+                var updates = new CheckingUpdates(AppFolder("2.0.1"));
+                updates.Eevent_NoUpdates += () => result = "none";
+                updates.Eevent_NewUpdates += v => result = "new " + v;
+                updates.Eevent_PBStatus += s => Interlocked.Increment(ref ticks);
+                updates.Event_Close += () => { };
+                updates.GettingFileVersions();
+            }
+            Assert.Equal("", result);
+            Thread.Sleep(50);
+            int stopped = ticks;
+            Thread.Sleep(200);
+            Assert.Equal(stopped, ticks);
         }
 
         static string Connect(bool serverUp)

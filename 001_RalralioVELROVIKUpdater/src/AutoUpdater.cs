@@ -12,13 +12,15 @@ namespace Ralralio.VELROVIK.Updater
         /// <summary>
         /// All three panels sit at the same spot (57,54), so the form toggles their Visible flags
         /// to show one stage at a time: panel1 for the connection check, panel2 for the version
-        /// check and panel3 for the download.
+        /// check and panel3 for the download. The workers raise their events on their own threads,
+        /// so the handlers change the controls and show their dialogs through Invoke, on the
+        /// form's thread.
         /// </summary>
         Thread ObjThrUpdates;
         Thread ObjThrDownLoad, ObjThrInternet;
         /// <summary>
         /// These flags use 0 for not started and 1 for started; FlagThrInternet also goes to 2 once
-        /// its thread has been joined.
+        /// its thread has ended.
         /// </summary>
         int FlagThrUpdates = 0;
         int FlagThrDownLoad = 0;
@@ -66,8 +68,10 @@ namespace Ralralio.VELROVIK.Updater
         {
             try
             {
-                // Wait for the checking thread to end before marking it as joined.
-                ObjThrInternet.Join();
+                // Wait for the checking thread to end before marking it as ended; raised on that
+                // thread itself, there is nothing to wait for.
+                if (ObjThrInternet != Thread.CurrentThread)
+                    ObjThrInternet.Join();
                 FlagThrInternet = 2;
             }
             catch (Exception ex)
@@ -82,8 +86,11 @@ namespace Ralralio.VELROVIK.Updater
             {
                 logger.Info("Internet Connection is Available");
 
-                LblMsg.Text = "Internet Connection is Available";
-                progressBar1.Visible = false;
+                Invoke((MethodInvoker)delegate
+                {
+                    LblMsg.Text = "Internet Connection is Available";
+                    progressBar1.Visible = false;
+                });
                 checkforupdates();
             }
             catch (Exception ex)
@@ -95,6 +102,7 @@ namespace Ralralio.VELROVIK.Updater
         {
             try
             {
+                if (InvokeRequired) { Invoke(new Del_PGBStatus(ProgressBarStatus), status); return; }
                 logger.Info("ProgressBarStatus");
                 // The bar keeps its default Maximum of 100, so it wraps around as an activity
                 // indicator, e.g. 99 becomes 100 and the next call resets 100 to 1.
@@ -122,6 +130,7 @@ namespace Ralralio.VELROVIK.Updater
         {
             try
             {
+                if (InvokeRequired) { Invoke(new Del_Exception(InternetException)); return; }
                 logger.Info("InternetExcetion");
 
                 progressBar1.Visible = false;
@@ -158,11 +167,14 @@ namespace Ralralio.VELROVIK.Updater
                 logger.Info("checkforupdates");
 
                 // Switch from the connection stage to the update stage.
-                panel1.Visible = false;
-                panel2.Visible = true;
-                BtnYes.Visible = false;
-                BtnNo.Visible = false;
-                LblUpdates.Text = "Checking for available Updates ...";
+                Invoke((MethodInvoker)delegate
+                {
+                    panel1.Visible = false;
+                    panel2.Visible = true;
+                    BtnYes.Visible = false;
+                    BtnNo.Visible = false;
+                    LblUpdates.Text = "Checking for available Updates ...";
+                });
                 // Folder holding the updater, e.g. C:\App.
                 string strPath = Application.StartupPath;
                 CheckingUpdates ObjUpdates = new CheckingUpdates(strPath);
@@ -189,6 +201,7 @@ namespace Ralralio.VELROVIK.Updater
         {
             try
             {
+                if (InvokeRequired) { Invoke(new Del_NewUpdates(GettingNewVersion), strremotefileversion); return; }
                 logger.Info("Server Version"+strremotefileversion);
 
                 // Kept for the "Updating" label and for FileDownLoad in DownLoadNewVersion.
@@ -226,6 +239,7 @@ namespace Ralralio.VELROVIK.Updater
 
         void NoUpdates()
         {
+            if (InvokeRequired) { Invoke(new Del_NoUpdates(NoUpdates)); return; }
             if (MessageBox.Show(this, "The software is up to date", Apptitle, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
             {
                 Application.Exit();
@@ -235,14 +249,17 @@ namespace Ralralio.VELROVIK.Updater
         void UpdateProgressbar(int status)
         {
             // status must lie within the bar's range (0 to 100 by default), or setting Value
-            // throws ArgumentOutOfRangeException.
+            // throws ArgumentOutOfRangeException, which Invoke hands back to the timer's thread.
+            if (InvokeRequired) { Invoke(new Del_PBStatus(UpdateProgressbar), status); return; }
             progressBar2.Value = status;
             progressBar2.Step = 1;
         }
         void UpdatesThredClose()
         {
-            ObjThrUpdates.Abort();
-            progressBar2.Visible = false;
+            // Raised on the update thread itself, which ends right after; it is not aborted.
+            if (ObjThrUpdates != Thread.CurrentThread)
+                ObjThrUpdates.Abort();
+            Invoke((MethodInvoker)delegate { progressBar2.Visible = false; });
         }
         private void BtnYes_Click(object sender, EventArgs e)
         {
@@ -273,11 +290,12 @@ namespace Ralralio.VELROVIK.Updater
 
         private void ChangeStatus()
         {
-            LblDownLoad.Text = "Installing Updates";
+            Invoke((MethodInvoker)delegate { LblDownLoad.Text = "Installing Updates"; });
             Thread.Sleep(2000);
         }
         void DownLoadClose()
         {
+            if (InvokeRequired) { Invoke(new Del_Close(DownLoadClose)); return; }
             // The update is installed, so the temp folder goes, and Cancel and the progress bar
             // are hidden.
             ClosingThreads();
@@ -287,7 +305,7 @@ namespace Ralralio.VELROVIK.Updater
             string strmsg = "Your Updates are Successfully DownLoaded and Installed\nWould you like to Launch TSTS-ABAS Now ? ";
             if (MessageBox.Show(this, strmsg, Apptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
-                Process.Start("Ralralio.NORVIRA.exe");
+                Process.Start(Path.Combine(Application.StartupPath, "Ralralio.NORVIRA.exe"));
                 Application.Exit();
             }
             else
@@ -298,6 +316,7 @@ namespace Ralralio.VELROVIK.Updater
 
         void DownLoadProgressBar(int totalsize, int downloadedsize)
         {
+            if (InvokeRequired) { Invoke(new Del_PGBDownLoadStatus(DownLoadProgressBar), totalsize, downloadedsize); return; }
             // Maximum is set before Value. With total 5000 and downloaded 4000, setting Value
             // first against the old Maximum of 100 would throw.
             progressBar3.Maximum = totalsize;

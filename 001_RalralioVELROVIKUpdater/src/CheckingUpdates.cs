@@ -57,10 +57,10 @@ namespace Ralralio.VELROVIK.Updater
         }
 
         /// <summary>
-        /// There is no await here, so the body runs to completion before the caller continues. On
-        /// any failure it only logs, and the version fields keep their earlier values.
+        /// Reads the version and file name from version.txt. A failure is logged and thrown on, so
+        /// the caller reports no version.
         /// </summary>
-        private async void GettingRemoteFileInfo()
+        private void GettingRemoteFileInfo()
         {
             try
             {
@@ -68,8 +68,9 @@ namespace Ralralio.VELROVIK.Updater
 
                 // This setting is process-wide and applies to later connections too.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                var webClient = new WebClient();
-                string response = webClient.DownloadString(url);
+                string response;
+                using (var webClient = new WebClient())
+                    response = webClient.DownloadString(url);
                 logger.Info("webclient response: " + response);
                 // The first response line must be "key=version" and the third "key=name".
                 // Splitting on '\r' leaves '\n' at the start of later parts.
@@ -83,6 +84,7 @@ namespace Ralralio.VELROVIK.Updater
             catch (Exception ex)
             {
                 logger.Error(ex);
+                throw;
             }
         }
 
@@ -96,12 +98,12 @@ namespace Ralralio.VELROVIK.Updater
 
         public void GettingFileVersions()
         {
+            // Elapsed fires on a thread-pool thread, so PBStatus handlers must marshal to the
+            // UI themselves. The timer is disposed however the check ends.
+            System.Timers.Timer t = new System.Timers.Timer();
             try
             {
                 logger.Info("GettingFileVersions Entered");
-                // Elapsed fires on a thread-pool thread, so PBStatus handlers must marshal to the
-                // UI themselves.
-                System.Timers.Timer t = new System.Timers.Timer();
                 t.Interval = 10.0;
                 t.Start();
                 t.Enabled = true;
@@ -126,6 +128,10 @@ namespace Ralralio.VELROVIK.Updater
             catch (Exception ex)
             {
                 logger.Error(ex);
+            }
+            finally
+            {
+                t.Dispose();
             }
         }
 

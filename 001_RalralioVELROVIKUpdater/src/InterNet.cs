@@ -1,7 +1,6 @@
 using log4net;
 using System;
 using System.Net.Sockets;
-using System.Threading;
 
 namespace Ralralio.VELROVIK.Updater
 {
@@ -63,8 +62,7 @@ namespace Ralralio.VELROVIK.Updater
             {
                 Event_Exception();
             }
-            // The handler joins this thread, so it is raised from another one.
-            new Thread(new ThreadStart(() => Event_Close())).Start();
+            Event_Close();
         }
     }
 }
