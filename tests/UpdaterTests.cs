@@ -31,9 +31,9 @@ namespace Ralralio.Tests
             {
                 string result = "";
                 var updates = new CheckingUpdates(AppFolder(installed));
-                updates.Eevent_NoUpdates += () => result = "none";
-                updates.Eevent_NewUpdates += v => result = "new " + v;
-                updates.Eevent_PBStatus += s => { };
+                updates.Event_NoUpdates += () => result = "none";
+                updates.Event_NewUpdates += v => result = "new " + v;
+                updates.Event_PBStatus += s => { };
                 updates.Event_Close += () => { };
                 updates.GettingFileVersions();
                 return result;
@@ -56,9 +56,9 @@ namespace Ralralio.Tests
             using (new Stub("file_server.py", Port, Stub.NewFolder()))
             {
                 var updates = new CheckingUpdates(AppFolder("2.0.1"));
-                updates.Eevent_NoUpdates += () => result = "none";
-                updates.Eevent_NewUpdates += v => result = "new " + v;
-                updates.Eevent_PBStatus += s => Interlocked.Increment(ref ticks);
+                updates.Event_NoUpdates += () => result = "none";
+                updates.Event_NewUpdates += v => result = "new " + v;
+                updates.Event_PBStatus += s => Interlocked.Increment(ref ticks);
                 updates.Event_Close += () => { };
                 updates.GettingFileVersions();
             }
@@ -105,9 +105,9 @@ namespace Ralralio.Tests
             using (new Stub("file_server.py", Port, server))
             {
                 var updates = new CheckingUpdates(app);
-                updates.Eevent_NoUpdates += () => { };
-                updates.Eevent_NewUpdates += v => { };
-                updates.Eevent_PBStatus += s => { };
+                updates.Event_NoUpdates += () => { };
+                updates.Event_NewUpdates += v => { };
+                updates.Event_PBStatus += s => { };
                 updates.Event_Close += () => { };
                 updates.GettingFileVersions();
                 var download = new FileDownLoad(app + "\\temp\\Ralralio.NORVIRA.dat", app + "\\Ralralio.NORVIRA.exe", "3.1");

@@ -63,7 +63,7 @@ namespace Ralralio.VELROVIK.Updater
             this.notifyUpdates.ContextMenu = this.cmuUpdates;
             this.notifyUpdates.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyUpdates.Icon")));
             this.notifyUpdates.Text = "Notify Updates";
-            this.notifyUpdates.Click += new System.EventHandler(this.notifyUpdates_DoubleClick);
+            this.notifyUpdates.Click += new System.EventHandler(this.notifyUpdates_Click);
             // 
             // progressBar3
             // 

@@ -178,9 +178,9 @@ namespace Ralralio.VELROVIK.Updater
                 // Folder holding the updater, e.g. C:\App.
                 string strPath = Application.StartupPath;
                 CheckingUpdates ObjUpdates = new CheckingUpdates(strPath);
-                ObjUpdates.Eevent_NewUpdates += new Del_NewUpdates(GettingNewVersion);
-                ObjUpdates.Eevent_NoUpdates += new Del_NoUpdates(NoUpdates);
-                ObjUpdates.Eevent_PBStatus += new Del_PBStatus(UpdateProgressbar);
+                ObjUpdates.Event_NewUpdates += new Del_NewUpdates(GettingNewVersion);
+                ObjUpdates.Event_NoUpdates += new Del_NoUpdates(NoUpdates);
+                ObjUpdates.Event_PBStatus += new Del_PBStatus(UpdateProgressbar);
                 ObjUpdates.Event_Close += new Del_Close(UpdatesThredClose);
                 ObjThrUpdates = new Thread(new ThreadStart(ObjUpdates.GettingFileVersions));
 
@@ -346,10 +346,9 @@ namespace Ralralio.VELROVIK.Updater
         }
 
         /// <summary>
-        /// The designer wires this to the tray icon's Click event, so a single click restores the
-        /// window.
+        /// A single click on the tray icon restores the window.
         /// </summary>
-        private void notifyUpdates_DoubleClick(object sender, EventArgs e)
+        private void notifyUpdates_Click(object sender, EventArgs e)
         {
             Show();
             this.WindowState = FormWindowState.Normal;

@@ -17,11 +17,11 @@ namespace Ralralio.VELROVIK.Updater
 
     public class CheckingUpdates
     {
-        public event Del_NoUpdates Eevent_NoUpdates;
+        public event Del_NoUpdates Event_NoUpdates;
 
-        public event Del_NewUpdates Eevent_NewUpdates;
+        public event Del_NewUpdates Event_NewUpdates;
 
-        public event Del_PBStatus Eevent_PBStatus;
+        public event Del_PBStatus Event_PBStatus;
 
         public event Del_Close Event_Close;
 
@@ -46,9 +46,9 @@ namespace Ralralio.VELROVIK.Updater
         /// </summary>
         public static string VersionUrl()
         {
-            string env = "", url;
-            env = ConfigurationManager.AppSettings["Env"] ?? "";
-            LogManager.GetLogger("ErrorLog").Info("Current env:" + env.ToString());
+            string url;
+            string env = ConfigurationManager.AppSettings["Env"] ?? "";
+            LogManager.GetLogger("ErrorLog").Info("Current env:" + env);
             if (env == "PP")
                 url = ConfigurationManager.AppSettings["PreProdUpdateUrl"] ?? " https://updates.example/account/devices/downloads/desktop/version.txt";
             else //Production env
@@ -115,11 +115,11 @@ namespace Ralralio.VELROVIK.Updater
                 {
                     // The events are raised without a null check, so every one must be subscribed
                     // first.
-                    Eevent_NoUpdates();
+                    Event_NoUpdates();
                 }
                 else
                 {
-                    Eevent_NewUpdates(strremotefileversion);
+                    Event_NewUpdates(strremotefileversion);
                 }
                 t.Enabled = false;
                 Event_Close();
@@ -139,7 +139,7 @@ namespace Ralralio.VELROVIK.Updater
         {
             // status is never reset. For example, after 20 ticks it reads 100 and keeps rising.
             status = status + 5;
-            Eevent_PBStatus(status);
+            Event_PBStatus(status);
         }
     }
 }
