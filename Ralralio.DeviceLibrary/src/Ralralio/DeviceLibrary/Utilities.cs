@@ -15,8 +15,7 @@ namespace Ralralio.DeviceLibrary
             using (System.Security.Cryptography.HashAlgorithm hashAlgorithm = new System.Security.Cryptography.SHA256Managed())
             {
                 // TransformFinalBlock completes the hash, which is what allows Hash to be read.
-                byte[] hash = hashAlgorithm.TransformFinalBlock(data, 0, data.Length);
-                byte[] result = hashAlgorithm.Hash;
+                hashAlgorithm.TransformFinalBlock(data, 0, data.Length);
                 return Convert.ToBase64String(hashAlgorithm.Hash);
             }
         }

@@ -254,8 +254,6 @@ namespace Ralralio.DeviceLibrary.Device
         #endregion
         public override string ScanBiometrics(string url, string ENV, string Authmode)
         {
-            mantra.mfs100.reg.aadhaar.test.ServerInterface service = new mantra.mfs100.reg.aadhaar.test.ServerInterface();
-            mantra.device.reg.aadhaar.framework.XMLUtils xmlUtils = new mantra.device.reg.aadhaar.framework.XMLUtils();
             try
             {
                 string xmlPara = "";
@@ -283,10 +281,9 @@ namespace Ralralio.DeviceLibrary.Device
                 System.IO.StreamWriter requestWriter = new System.IO.StreamWriter(request.GetRequestStream());
                 requestWriter.WriteLine(xmlPara);
                 requestWriter.Close();
-                System.Net.WebResponse webResponse = null;
                 // A non-success HTTP status throws WebException here and the text of that
                 // exception is returned.
-                webResponse = (System.Net.WebResponse)request.GetResponse();
+                System.Net.WebResponse webResponse = request.GetResponse();
                 System.IO.Stream s = webResponse.GetResponseStream();
                 System.IO.StreamReader sr = new System.IO.StreamReader(s);
                 String xmlResponse = sr.ReadToEnd();
@@ -544,32 +541,31 @@ namespace Ralralio.DeviceLibrary.Device
                 if (lstRds.Count > 0 && readyStatus == "READY")
                 {
                     logger.Info("Discover RDService :Device Status : Intialized Sucessfully, Device Name: " + DeviceName + ",Device port :" + cls.path);
-                    string result1 = "";
                     string Error = "";
                     // The device info is fetched from the ready service's own port joined with the
                     // path it published for DEVICEINFO. The error text from this call is not
                     // checked, so an empty or non-XML reply makes LoadXml throw into the outer
                     // catch.
-                    result1 = service.Get(hostUri + cls.deviceInfo, "DEVICEINFO", ref Error, 30);
+                    string deviceInfoXml = service.Get(hostUri + cls.deviceInfo, "DEVICEINFO", ref Error, 30);
                     XmlDocument xmlDoc = new XmlDocument();
                     // With no resolver, LoadXml will not fetch external DTDs or entities
                     // referenced by the reply.
                     xmlDoc.XmlResolver = null;
-                    xmlDoc.LoadXml(result1);
+                    xmlDoc.LoadXml(deviceInfoXml);
 
                     // The serial is taken from the first child of the first additional_info
                     // element, reading its value attribute. A child without name or value
                     // attributes throws a NullReferenceException.
-                    XmlNodeList xmlNodeList_v1 = xmlDoc.GetElementsByTagName("additional_info");
-                    if (xmlNodeList_v1.Count > 0)
+                    XmlNodeList additionalInfo = xmlDoc.GetElementsByTagName("additional_info");
+                    if (additionalInfo.Count > 0)
                     {
-                        XmlNodeList xmlNode_params1 = xmlNodeList_v1[0].ChildNodes;
-                        if (xmlNode_params1.Count > 0)
+                        XmlNodeList infoParams = additionalInfo[0].ChildNodes;
+                        if (infoParams.Count > 0)
                         {
                             // The name attribute is read but not compared, so whatever the first
                             // parameter is becomes the serial number.
-                            string name = xmlNode_params1[0].Attributes["name"].Value;
-                            Sno = xmlNode_params1[0].Attributes["value"].Value;
+                            string name = infoParams[0].Attributes["name"].Value;
+                            Sno = infoParams[0].Attributes["value"].Value;
                             SerialNumber = Sno;
 
                         }

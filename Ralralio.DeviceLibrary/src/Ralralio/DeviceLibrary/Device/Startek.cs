@@ -19,8 +19,6 @@ namespace Ralralio.DeviceLibrary.Device
         /// </summary>
         public override string ScanBiometrics(string url, string ENV, string Authmode)
         {
-             ServerInterface _serverInterface = new ServerInterface();
-            XMLUtils _xmlUtils = new XMLUtils();
             try
             {                
 
@@ -59,9 +57,7 @@ namespace Ralralio.DeviceLibrary.Device
                 // Closing the writer flushes the options into the request stream. The body must be
                 // complete before GetResponse is called.
                 stw.Close();
-                WebResponse response = null;
-
-                response = request.GetResponse();
+                WebResponse response = request.GetResponse();
                 var stream = response.GetResponseStream();
                 var sr = new StreamReader(stream);
                 var pidDatastr = sr.ReadToEnd();
@@ -89,8 +85,7 @@ namespace Ralralio.DeviceLibrary.Device
                 }
                 // The whole PidData document is encoded, not only its Data element.
                 byte[] toEncodeAsBytes = System.Text.Encoding.UTF8.GetBytes(pidDatastr);
-                string returnValue = System.Convert.ToBase64String(toEncodeAsBytes);
-                return returnValue;
+                return System.Convert.ToBase64String(toEncodeAsBytes);
             }
             catch (Exception e1)
             {

@@ -19,8 +19,6 @@ namespace Ralralio.DeviceLibrary.Device
         /// </summary>
         public override string ScanBiometrics(string url, string ENV, string Authmode)
         {
-            ServerInterface _serverInterface = new ServerInterface();
-            XMLUtils _xmlUtils = new XMLUtils();
             try
             {
 
@@ -70,8 +68,7 @@ namespace Ralralio.DeviceLibrary.Device
                     }
                 }
                 byte[] toEncodeAsBytes = System.Text.Encoding.UTF8.GetBytes(pidDatastr);
-                string returnValue = System.Convert.ToBase64String(toEncodeAsBytes);
-                return returnValue;
+                return System.Convert.ToBase64String(toEncodeAsBytes);
             }
             catch (Exception e1)
             {
