@@ -123,12 +123,12 @@ namespace Ralralio.NORVIRA.APIClient
                     // output.
                     document.LoadXml(attSBbld.ToString());
                     byte[] attPlainTextBytes = Encoding.UTF8.GetBytes(document.InnerXml);
-                    string attCipherText = Convert.ToBase64String(attPlainTextBytes);
+                    string attBase64Text = Convert.ToBase64String(attPlainTextBytes);
                     logger.Debug("AttendancePunch Request: " + document.InnerXml);
                     // Base64 output can contain '+', '/' and '=', which are not safe in a URL, so
                     // the Base64 text is URL-encoded as well. For example, 10 UTF-8 bytes give
                     // 4*ceil(10/3) = 16 Base64 chars ending in "==", which becomes "%3d%3d".
-                    return System.Web.HttpUtility.UrlEncode(attCipherText);  
+                    return System.Web.HttpUtility.UrlEncode(attBase64Text);  
                 }
                 else
                 {

@@ -23,7 +23,6 @@ namespace Ralralio.NORVIRA.APIClient
                 // This sets the protocol for the whole process, so every later ServicePointManager
                 // connection in the application is limited to TLS 1.2, not only this request.
                 System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                string requestascii = requestxml;
                 HttpWebRequest wReq = (HttpWebRequest)HttpWebRequest.Create(URL);
                 // ProxyMode 2 uses the configured proxy with credentials, and 0 uses the system
                 // default proxy. Any other value leaves the request's own default proxy setting in
@@ -39,7 +38,7 @@ namespace Ralralio.NORVIRA.APIClient
                     wReq.Proxy = WebProxy.GetDefaultProxy();
                 }
                 // UTF-8, as the header says, so non-ASCII text in raw XML or JSON is sent as it is.
-                byte[] data = System.Text.Encoding.UTF8.GetBytes(requestascii);
+                byte[] data = System.Text.Encoding.UTF8.GetBytes(requestxml);
                 wReq.Method = "POST";
                 wReq.ContentType = "application/json;charset=utf-8";
                 // ContentLength must equal the bytes written, so it is taken from the encoded
