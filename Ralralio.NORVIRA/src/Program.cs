@@ -12,9 +12,9 @@ namespace Ralralio.NORVIRA
         {
             // A missing ThreadTime gives 0; a non-numeric value throws before the worker starts.
             int ThreadTime = Convert.ToInt32(ConfigurationManager.AppSettings["ThreadTime"]);
-            ScrollData scrollparams = new ScrollData(ThreadTime);
-            scrollparams.WantToStop = false;
-            System.Threading.Thread ThreadProcess = new System.Threading.Thread(new ThreadStart(scrollparams.StartProcess));
+            ScrollData scrollData = new ScrollData(ThreadTime);
+            scrollData.WantToStop = false;
+            System.Threading.Thread ThreadProcess = new System.Threading.Thread(new ThreadStart(scrollData.StartProcess));
             ThreadProcess.Start();
             
             Application.EnableVisualStyles();
@@ -22,7 +22,7 @@ namespace Ralralio.NORVIRA
             // Blocks until the splash form closes.
             Application.Run(new frmSplash());
 
-            scrollparams.WantToStop = true;
+            scrollData.WantToStop = true;
             ThreadProcess.Abort();
             // Waits for the aborted worker to finish before exiting.
             ThreadProcess.Join();

@@ -37,7 +37,7 @@ namespace Ralralio.NORVIRA
                 System.Configuration.ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
 
 
-                string sc = Commons.scolldata;
+                string lastScrollData = Commons.scolldata;
                 // The flag is only checked after each full sleep, so a stop request can take up to
                 // one interval to take effect.
                 while (WantToStop == false)
@@ -45,7 +45,7 @@ namespace Ralralio.NORVIRA
 
                     // Keeps the last good ticker text so a failed download restores it instead of
                     // leaving the ticker blank.
-                    sc = Commons.scolldata;
+                    lastScrollData = Commons.scolldata;
                     try
                     {
                         // Only "P" selects the live server (1); a missing or other value selects
@@ -54,21 +54,21 @@ namespace Ralralio.NORVIRA
                         Properties.Settings.Default.Save();
                         Properties.Settings.Default.Upgrade();
                         Properties.Settings.Default.Save();
-                        String SaveRedirect = "";
+                        String newsUrl = "";
                         if (Properties.Settings.Default.environment == 0)
                         {
-                            SaveRedirect = ConfigurationManager.AppSettings["PreProdNewsUrl"] ?? "https://uat-news.example/news/news.txt";
+                            newsUrl = ConfigurationManager.AppSettings["PreProdNewsUrl"] ?? "https://uat-news.example/news/news.txt";
                         }
                         else
                         {
-                            SaveRedirect = ConfigurationManager.AppSettings["ProdNewsUrl"] ?? "https://news.example/news/news.txt";
+                            newsUrl = ConfigurationManager.AppSettings["ProdNewsUrl"] ?? "https://news.example/news/news.txt";
                         }
                         using (WebClient client = new System.Net.WebClient())
-                            Commons.scolldata = client.DownloadString(SaveRedirect);
+                            Commons.scolldata = client.DownloadString(newsUrl);
                     }
                     catch (Exception)
                     {
-                        Commons.scolldata = sc;
+                        Commons.scolldata = lastScrollData;
                     }
                     // The interval is in minutes, e.g. 10 gives 600000 ms. The value must stay
                     // below 35792 for the product to fit in an int.
@@ -84,16 +84,16 @@ namespace Ralralio.NORVIRA
                 // if the target exists.
                 File.Delete(filename);
                 Properties.Settings.Default.Reload();
-                string exe = AppDomain.CurrentDomain.BaseDirectory + "user.config";
-                if (File.Exists(exe))
+                string userConfig = AppDomain.CurrentDomain.BaseDirectory + "user.config";
+                if (File.Exists(userConfig))
                 {
-                    File.Copy(exe, filename);
+                    File.Copy(userConfig, filename);
                     Process.GetCurrentProcess().Kill();
                     Application.Exit();
                 }
                 else
                 {
-                    frmDeviceOnBoard frm = new frmDeviceOnBoard();
+                    frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                     
 
                 }

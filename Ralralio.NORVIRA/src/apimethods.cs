@@ -67,12 +67,12 @@ namespace Ralralio.NORVIRA
                         appver = System.Configuration.ConfigurationManager.AppSettings["Appversion"] ?? ""
                     };
 
-                    string url = APIClient.DeviceOnbording.GenerateRequest(SDeviceOnBoardinputsis);
+                    string request = APIClient.DeviceOnbording.GenerateRequest(SDeviceOnBoardinputsis);
 
                     if (Properties.Settings.Default.environment == 0)
-                        response = HttpUtility.SendRequest(url, Commons.PreProdUrl + "onboarddevice", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.PreProdUrl + "onboarddevice", frmSplash.ProxySettings);
                     else
-                        response = HttpUtility.SendRequest(url, Commons.ProdUrl + "onboarddevice", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.ProdUrl + "onboarddevice", frmSplash.ProxySettings);
                     logger.Debug("DeviceOnBoarding Response" + response);
                 }
                 else
@@ -129,11 +129,11 @@ namespace Ralralio.NORVIRA
                         rdsVer = obj.rdsVer,
                         udc = (obj.srno == "" || obj.srno == null) == true ? Commons.macaddress.Substring(0, 5) + obj.mi : Commons.macaddress.Substring(0, 5) + obj.srno
                     };
-                    string url = APIClient.DeviceActivation.GenerateRequest(SDeviceActivationinputsis);
+                    string request = APIClient.DeviceActivation.GenerateRequest(SDeviceActivationinputsis);
                     if (Properties.Settings.Default.environment == 0)
-                        response = HttpUtility.SendRequest(url, Commons.PreProdUrl + "activatedevice", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.PreProdUrl + "activatedevice", frmSplash.ProxySettings);
                     else
-                        response = HttpUtility.SendRequest(url, Commons.ProdUrl + "activatedevice", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.ProdUrl + "activatedevice", frmSplash.ProxySettings);
                     logger.Debug("DeviceActivation Response" + response);
                 }
                 else
@@ -218,11 +218,11 @@ namespace Ralralio.NORVIRA
                     }
                     // Convert.ToInt32 turns a null authmode into 0. A non-numeric one throws, and
                     // the catch returns the exception text.
-                    string url = APIClient.AttendeeActivation.GenerateRequest(SAttendeeActivationinputsis, Convert.ToInt32(authmode));
+                    string request = APIClient.AttendeeActivation.GenerateRequest(SAttendeeActivationinputsis, Convert.ToInt32(authmode));
                     if (Properties.Settings.Default.environment == 0)
-                        response = HttpUtility.SendRequest(url, Commons.PreProdUrl + "activateattendee", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.PreProdUrl + "activateattendee", frmSplash.ProxySettings);
                     else
-                        response = HttpUtility.SendRequest(url, Commons.ProdUrl + "activateattendee", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.ProdUrl + "activateattendee", frmSplash.ProxySettings);
                     logger.Debug("AttendeeActivation Response" + response);
                 }
                 else
@@ -249,7 +249,7 @@ namespace Ralralio.NORVIRA
                     pidxml.pidxmlparams obj = pidxml.Getpidxml(PIDXML);
                     // Built field for field like the device activation request, with fixed ver
                     // "2.0" and sertype "24".
-                    SAttendancePunchinputs SAttendeeActivationinputsis = new SAttendancePunchinputs()
+                    SAttendancePunchinputs SAttendancePunchinputsis = new SAttendancePunchinputs()
                     {
                         attid = attdid,
                         locid = locid,
@@ -278,11 +278,11 @@ namespace Ralralio.NORVIRA
                         rdsVer = obj.rdsVer,
                         udc = (obj.srno == "" || obj.srno == null) == true ? Commons.macaddress.Substring(0, 5) + obj.mi : Commons.macaddress.Substring(0, 5) + obj.srno,
                     };
-                    string url = APIClient.AttendancePunch.GenerateRequest(SAttendeeActivationinputsis);
+                    string request = APIClient.AttendancePunch.GenerateRequest(SAttendancePunchinputsis);
                     if (Properties.Settings.Default.environment == 0)
-                        response = HttpUtility.SendRequest(url, Commons.PreProdUrl + "punchattendance", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.PreProdUrl + "punchattendance", frmSplash.ProxySettings);
                     else
-                        response = HttpUtility.SendRequest(url, Commons.ProdUrl + "punchattendance", frmSplash.ProxySettings);
+                        response = HttpUtility.SendRequest(request, Commons.ProdUrl + "punchattendance", frmSplash.ProxySettings);
                     logger.Debug("AttendancePunch Response" + response);
                 }
                 else

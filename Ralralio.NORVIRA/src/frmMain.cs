@@ -77,11 +77,11 @@ namespace Ralralio.NORVIRA
                     }
                     else
                     {
-                        frmDeviceOnBoard edc = new frmDeviceOnBoard();
+                        frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                         // The form is hidden rather than closed because FormClosed ends the whole
                         // application.
                         this.Hide();
-                        edc.Show();
+                        frmdevbrd.Show();
                     }
                 }
             }
@@ -167,9 +167,9 @@ namespace Ralralio.NORVIRA
                         }
                         else if (Settings.Default.devstatus == 0)
                         {
-                            frmDeviceOnBoard edc = new frmDeviceOnBoard();
+                            frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                             this.Hide();
-                            edc.Show();
+                            frmdevbrd.Show();
                         }
                         else if (Settings.Default.devstatus == 1)
                         {
@@ -207,9 +207,9 @@ namespace Ralralio.NORVIRA
             }
             else
             {
-                frmDeviceOnBoard edc = new frmDeviceOnBoard();
+                frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                 this.Hide();
-                edc.Show();
+                frmdevbrd.Show();
             }
 
         }
@@ -232,9 +232,9 @@ namespace Ralralio.NORVIRA
                     Settings.Default.Save();
                     if (Settings.Default.devstatus == 0)
                     {
-                        frmDeviceOnBoard edc = new frmDeviceOnBoard();
+                        frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                         this.Hide();
-                        edc.ShowDialog();
+                        frmdevbrd.ShowDialog();
                     }
                     else
                     {
@@ -276,9 +276,9 @@ namespace Ralralio.NORVIRA
                         // and any other non-zero value is reported as deactivated.
                         if (Settings.Default.devstatus == 0)
                         {
-                            frmDeviceOnBoard edc = new frmDeviceOnBoard();
+                            frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                             this.Hide();
-                            edc.Show();
+                            frmdevbrd.Show();
                         }
                         else if (Settings.Default.devstatus == 1)
                         {
@@ -325,9 +325,9 @@ namespace Ralralio.NORVIRA
             }
             else
             {
-                frmDeviceOnBoard edc = new frmDeviceOnBoard();
+                frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                 this.Hide();
-                edc.Show();
+                frmdevbrd.Show();
             }
 
         }

@@ -145,11 +145,11 @@ namespace Ralralio.NORVIRA
                 if (Utilities.IsValidJson(response))
                 {
                     dynamic res = JsonConvert.DeserializeObject(response);
-                    string ar = res.respcode;
-                    if (ar == "200")
+                    string respcode = res.respcode;
+                    if (respcode == "200")
                     {
-                        int arst = res.devstatus;
-                        Settings.Default.devstatus = arst;
+                        int devstatus = res.devstatus;
+                        Settings.Default.devstatus = devstatus;
                         Settings.Default.Save();
                         // The module is parsed again on each attempt. Enum.Parse throws if
                         // Commons.Moduletype is not a moduletype name, and the outer catch reports
@@ -160,9 +160,9 @@ namespace Ralralio.NORVIRA
                         if (Settings.Default.devstatus == 0)
                         {
                             MessageBox.Show("Your Deivce Is Inactive,Please On board the device with new activation key and try again later", Commons.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            frmDeviceOnBoard obrd = new frmDeviceOnBoard();
+                            frmDeviceOnBoard frmdevbrd = new frmDeviceOnBoard();
                             Hide();
-                            obrd.Show();
+                            frmdevbrd.Show();
                         }
                         else
                         {
@@ -238,8 +238,8 @@ namespace Ralralio.NORVIRA
                                             // mode instead of using "1". A reply that is not JSON
                                             // throws on deserialize and is reported by the outer
                                             // catch.
-                                            string fs = apimethods.Attendeeactivationmode(did);
-                                            dynamic result = JsonConvert.DeserializeObject(fs);
+                                            string moderesponse = apimethods.Attendeeactivationmode(did);
+                                            dynamic result = JsonConvert.DeserializeObject(moderesponse);
                                             string mode = result.authmode;
                                             if (result.respcode == "200")
                                             {
@@ -301,16 +301,16 @@ namespace Ralralio.NORVIRA
                                                     if (Utilities.IsValidJson(appres))
                                                     {
                                                         dynamic resa = JsonConvert.DeserializeObject(appres);
-                                                        string ast = resa.respdesc;
+                                                        string encodeddesc = resa.respdesc;
                                                         // respdesc arrives as Base64-encoded UTF-8 text. It
                                                         // is decoded back into the response so both branches
                                                         // below show readable text. A null or empty value is
                                                         // left as it is. Text that is not valid Base64
                                                         // throws FormatException, which the outer catch
                                                         // reports.
-                                                        if (!string.IsNullOrEmpty(ast))
+                                                        if (!string.IsNullOrEmpty(encodeddesc))
                                                         {
-                                                            resa.respdesc = Encoding.UTF8.GetString(Convert.FromBase64String(ast));
+                                                            resa.respdesc = Encoding.UTF8.GetString(Convert.FromBase64String(encodeddesc));
                                                         }
                                                         if (resa.respcode == "200")
                                                         {
@@ -415,46 +415,46 @@ namespace Ralralio.NORVIRA
         {
             try
             {
-                RDScanner ray = new Ralralio.DeviceLibrary.Device.RDScanner();
+                RDScanner rdscanner = new RDScanner();
                 // A null result means no RD service answered, and the final else reports that.
-                clsrds = ray.DiscoverRDService();
+                clsrds = rdscanner.DiscoverRDService();
                 if (clsrds != null)
                 {
-                    Device xi = null;
-                    if (ray.DeviceName != "")
+                    Device device = null;
+                    if (rdscanner.DeviceName != "")
                     {
                         // Enum.Parse throws if the service reports a name that is not a
                         // DeviceType; the catch below reports it.
-                        DeviceType dt = (DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName);
+                        DeviceType dt = (DeviceType)Enum.Parse(typeof(DeviceType), rdscanner.DeviceName);
                         if (captype == "FP")
                         {
                             // A fingerprint capture accepts only the listed fingerprint scanners.
-                            // Any other device leaves xi null, and the user gets the "no device
-                            // attached" message.
-                            if (((DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName)).In(DeviceType.Mantra, DeviceType.SecuGen, DeviceType.Startek, DeviceType.Morpho, DeviceType.DigitalPersona, DeviceType.SyncByte))
+                            // Any other device leaves device null, and the user gets the "no
+                            // device attached" message.
+                            if (dt.In(DeviceType.Mantra, DeviceType.SecuGen, DeviceType.Startek, DeviceType.Morpho, DeviceType.DigitalPersona, DeviceType.SyncByte))
                             {
                                 switch (dt)
                                 {
                                     case DeviceType.Mantra:
-                                        xi = Mantra.GetDevice();
+                                        device = Mantra.GetDevice();
                                         break;
                                     case DeviceType.Startek:
-                                        xi = Startek.GetDevice();
+                                        device = Startek.GetDevice();
                                         break;
                                     case DeviceType.SecuGen:
-                                        xi = SecuGen.GetDevice();
+                                        device = SecuGen.GetDevice();
                                         break;
                                     case DeviceType.Morpho:
-                                        xi = Morpho.GetDevice();
+                                        device = Morpho.GetDevice();
                                         break;
                                     case DeviceType.DigitalPersona:
-                                        xi = DigitalPersona.GetDevice();
+                                        device = DigitalPersona.GetDevice();
                                         break;
                                     case DeviceType.SyncByte:
-                                        xi = SyncByte.GetDevice();
+                                        device = SyncByte.GetDevice();
                                         break;
                                     default:
-                                        xi = null;
+                                        device = null;
                                         break;
                                 }
                             }
@@ -462,21 +462,21 @@ namespace Ralralio.NORVIRA
                         else if (captype == "IRIS")
                         {
                             // An iris capture accepts only DeviceType.Biomatiques, so a fingerprint
-                            // scanner here also leaves xi null.
-                            if (((DeviceType)Enum.Parse(typeof(DeviceType), ray.DeviceName)).In(DeviceType.Biomatiques))
+                            // scanner here also leaves device null.
+                            if (dt.In(DeviceType.Biomatiques))
                             {
                                 switch (dt)
                                 {
                                     case DeviceType.Biomatiques:
-                                        xi = Biomatiques.GetDevice();
+                                        device = Biomatiques.GetDevice();
                                         break;
                                     default:
-                                        xi = null;
+                                        device = null;
                                         break;
                                 }
                             }
                         }
-                        if (xi != null)
+                        if (device != null)
                         {
                             if (captype == "FP")
                             {
@@ -493,10 +493,9 @@ namespace Ralralio.NORVIRA
                             // thread. It also lets queued clicks run; that is why the capture
                             // buttons are disabled around DoAttendanceProcess.
                             Application.DoEvents();
-                            Commons.DeviceName = ray.DeviceName;
-                            tsLblStatus.Text = ray.DeviceName;
-                            string res = "";
-                            res = xi.ScanBiometrics(clsrds.path, env, authmode);
+                            Commons.DeviceName = rdscanner.DeviceName;
+                            tsLblStatus.Text = rdscanner.DeviceName;
+                            string res = device.ScanBiometrics(clsrds.path, env, authmode);
                             lblcapturestatus.Text = "";
                             // Any result containing "Error" anywhere is treated as a failed
                             // capture and is not stored.
@@ -595,7 +594,7 @@ namespace Ralralio.NORVIRA
 
                 // Backspace is passed through without moving the caret, so it deletes where the
                 // user placed it.
-                if (e.KeyChar == 8) // Backspace key
+                if (e.KeyChar == (char)Keys.Back)
                 {
                     ktxtattid.Text = ktxtattid.Text;
                     ktxtattid.Focus();

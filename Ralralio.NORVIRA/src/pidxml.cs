@@ -11,7 +11,7 @@ namespace Ralralio.NORVIRA
         /// </summary>
         public static pidxmlparams Getpidxml(string PIDXML)
         {
-            var oth = new pidxmlparams();
+            var pidparams = new pidxmlparams();
             try
             {
                 if (PIDXML.Length > 0)
@@ -26,19 +26,19 @@ namespace Ralralio.NORVIRA
                     var resp = xmldoc.GetElementsByTagName("Resp");
                     // errInfo is read before errCode, so if errCode is missing, errInfo may still
                     // be set on the returned object.
-                    oth.errInfo = resp[0].Attributes["errInfo"].Value.ToString();
-                    oth.errCode = resp[0].Attributes["errCode"].Value.ToString();
+                    pidparams.errInfo = resp[0].Attributes["errInfo"].Value;
+                    pidparams.errCode = resp[0].Attributes["errCode"].Value;
                     // Device, key, hash and data fields are filled only when errCode is exactly
                     // "0".
-                    if (oth.errCode == "0")
+                    if (pidparams.errCode == "0")
                     {
                         var dvcinfo = xmldoc.GetElementsByTagName("DeviceInfo")[0];
-                        oth.rdsVer = dvcinfo.Attributes["rdsVer"].Value;
-                        oth.dpId = dvcinfo.Attributes["dpId"].Value;
-                        oth.rdsId = dvcinfo.Attributes["rdsId"].Value;
-                        oth.mc = dvcinfo.Attributes["mc"].Value;
-                        oth.mi = dvcinfo.Attributes["mi"].Value;
-                        oth.dc = dvcinfo.Attributes["dc"].Value;
+                        pidparams.rdsVer = dvcinfo.Attributes["rdsVer"].Value;
+                        pidparams.dpId = dvcinfo.Attributes["dpId"].Value;
+                        pidparams.rdsId = dvcinfo.Attributes["rdsId"].Value;
+                        pidparams.mc = dvcinfo.Attributes["mc"].Value;
+                        pidparams.mi = dvcinfo.Attributes["mi"].Value;
+                        pidparams.dc = dvcinfo.Attributes["dc"].Value;
                         // Serial number order: the srno attribute, then the first additional_info
                         // child (only with two or more children), then RDScanner.Sno.
                         if (dvcinfo.Attributes["srno"] == null)
@@ -50,36 +50,36 @@ namespace Ralralio.NORVIRA
                                 if (paramInfo.Count > 1)
                                 {
                                     var name = paramInfo[0].Attributes["name"].Value;
-                                    oth.srno = paramInfo[0].Attributes["value"].Value;
+                                    pidparams.srno = paramInfo[0].Attributes["value"].Value;
                                 }
                                 else
-                                    oth.srno = Ralralio.DeviceLibrary.Device.RDScanner.Sno;
+                                    pidparams.srno = Ralralio.DeviceLibrary.Device.RDScanner.Sno;
                                 
                             }
                             else
-                                oth.srno = Ralralio.DeviceLibrary.Device.RDScanner.Sno;
+                                pidparams.srno = Ralralio.DeviceLibrary.Device.RDScanner.Sno;
                         }
                         else
                         {
-                            oth.srno = dvcinfo.Attributes["srno"].Value;
+                            pidparams.srno = dvcinfo.Attributes["srno"].Value;
                         }
                         
                         var skeyinfo = xmldoc.GetElementsByTagName("Skey")[0];
-                        oth.ci = skeyinfo.Attributes["ci"].Value;
-                        oth.SKEY = xmldoc.GetElementsByTagName("Skey")[0].InnerText;
-                        oth.Hmac = xmldoc.GetElementsByTagName("Hmac")[0].InnerText;
-                        oth.Data = xmldoc.GetElementsByTagName("Data")[0].InnerText;
+                        pidparams.ci = skeyinfo.Attributes["ci"].Value;
+                        pidparams.SKEY = xmldoc.GetElementsByTagName("Skey")[0].InnerText;
+                        pidparams.Hmac = xmldoc.GetElementsByTagName("Hmac")[0].InnerText;
+                        pidparams.Data = xmldoc.GetElementsByTagName("Data")[0].InnerText;
                     }
-                    return oth;
+                    return pidparams;
 
                 }
                 else
-                    return oth;
+                    return pidparams;
             }
             catch(Exception ex)
             {
                 // Fields assigned before the failure keep their values.
-                return oth;
+                return pidparams;
             }
         }
         public  class pidxmlparams
